@@ -1,0 +1,11 @@
+using System.Text.Json.Serialization;
+
+namespace MtgAdventure.Core.Rules.Views;
+
+[JsonSourceGenerationOptions(
+    PropertyNamingPolicy = JsonKnownNamingPolicy.SnakeCaseLower,
+    UseStringEnumConverter = true,
+    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+[JsonSerializable(typeof(DuelView))]
+[JsonSerializable(typeof(GameAction))]
+internal sealed partial class DuelJsonContext : JsonSerializerContext;

@@ -1,0 +1,85 @@
+using System.Text.Json.Serialization;
+using MtgAdventure.Core.Crafting;
+using MtgAdventure.Core.Quests;
+using MtgAdventure.Core.Regions;
+
+namespace MtgAdventure.Core.World;
+
+/// <summary>
+/// The answer to a viewer's world poll. It carries the viewer's in-game state: the current
+/// <see cref="Activity"/>, town, gold and status counters. It also carries the slice of the
+/// world the viewer can see: actor entities, the terrain cells it has uncovered
+/// (<see cref="Reveals"/>), parties, quest markers, dungeons and regions.
+/// </summary>
+public sealed record WorldView(
+    int ViewerId,
+    AvatarActivity Activity,
+    string TownName,
+    int Gold,
+    int HasteTicks,
+    int ShroudTicks,
+    int GraceTicks,
+    int Blessing,
+    IReadOnlyList<EntityView> Entities,
+    IReadOnlyList<GridPosition> Reveals,
+    IReadOnlyList<PartyMarkerView> Party,
+    CampaignView? Campaign,
+    IReadOnlyList<QuestMarkerView> QuestMarkers,
+    DungeonView? Dungeon,
+    IReadOnlyList<DungeonEntranceView>? Dungeons = null,
+    IReadOnlyList<RegionView>? Regions = null,
+    IReadOnlyList<string>? KnownRegions = null);
+
+/// <summary>
+/// Wire view of a region: its id and its cells.
+/// </summary>
+public sealed record RegionView(string Id, IReadOnlyList<GridPosition> Cells);
+
+/// <summary>
+/// Wire view of a party marker: its glyph, name, standing, position, size and cast progress.
+/// </summary>
+public sealed record PartyMarkerView(
+    int Id,
+    string PartyName,
+    string Glyph,
+    StandingView Standing,
+    string FullText,
+    GridPosition Position,
+    int MarkerSize,
+    CastChargeView? Cast);
+
+/// <summary>
+/// One cast's progress toward its spell.
+/// </summary>
+public sealed record CastChargeView(
+    int Progress,
+    int TotalCost,
+    GridPosition? Target,
+    [property: JsonConverter(typeof(JsonStringEnumConverter))] ForecastScope Scope);
+
+/// <summary>One wizard: id, name, colour, standing, level and biome.</summary>
+public sealed record WizardView(
+    int Id,
+    string Name,
+    string Colour,
+    StandingView Standing,
+    int Level,
+    [property: JsonConverter(typeof(JsonStringEnumConverter))] BiomeKind Biome);
+
+/// <summary>Dungeon and town membership: names for display, ids for the API.</summary>
+public sealed record StandingView(
+    string? DungeonId = null,
+    string? DungeonName = null,
+    [property: JsonConverter(typeof(JsonStringEnumConverter))] BiomeKind? DungeonBiome = null,
+    int DungeonLevel = 0,
+    string? TownId = null,
+    string? TownName = null);
+
+/// <summary>One town: its name, level, origin cell and whether it is razed.</summary>
+public sealed record TownStateView(string Name, int Level, GridPosition Origin, bool Razed);
+
+/// <summary>
+/// The viewer's campaign progress: the count given, the ticks left until the next step
+/// (null once maxed), and the supply.
+/// </summary>
+public sealed record CampaignView(int Given, int? QuillTicksToNext, int Supply);
