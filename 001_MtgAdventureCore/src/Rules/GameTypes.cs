@@ -2,29 +2,6 @@ using MtgAdventure.Core.Rules.Mana;
 
 namespace MtgAdventure.Core.Rules;
 
-/// <summary>
-/// The steps a turn can be in.
-/// </summary>
-public enum Step
-{
-    /// <summary>
-    /// Members are declared in turn order.
-    /// </summary>
-    Untap,
-    Upkeep,
-    Draw,
-    PrecombatMain,
-    BeginningOfCombat,
-    DeclareAttackers,
-    DeclareBlockers,
-    FirstStrikeDamage,
-    CombatDamage,
-    EndOfCombat,
-    PostcombatMain,
-    End,
-    Cleanup,
-}
-
 public static class StepExtensions
 {
     /// <summary>

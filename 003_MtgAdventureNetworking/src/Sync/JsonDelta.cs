@@ -253,11 +253,13 @@ public sealed class JsonDelta
                 writer.WriteStringValue(value.GetValue<string>());
                 break;
             case JsonValue value when value.GetValueKind() == JsonValueKind.Number:
-                // Numbers that fit in a long are written as integers, all others as doubles.
-                if (value.TryGetValue<long>(out var integer))
+                // Numbers that fit in a long are written as integers, all others as doubles. They are
+                // read from their JSON text, so a value built from an int hashes like the parsed one.
+                var number = value.ToJsonString();
+                if (long.TryParse(number, NumberStyles.AllowLeadingSign, NumberFormatInfo.InvariantInfo, out var integer))
                     writer.WriteNumberValue(integer);
                 else
-                    writer.WriteNumberValue(value.GetValue<double>());
+                    writer.WriteNumberValue(double.Parse(number, NumberFormatInfo.InvariantInfo));
                 break;
             default:
                 // The remaining values are true or false.
