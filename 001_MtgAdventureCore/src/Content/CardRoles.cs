@@ -1,7 +1,6 @@
 using System.Collections.Frozen;
 using MtgAdventure.Core.Rules;
 using MtgAdventure.Core.Rules.Abilities;
-using MtgAdventure.Core.Rules.Costs;
 using MtgAdventure.Core.Rules.Effects;
 using MtgAdventure.Core.Rules.Filters;
 

@@ -1,6 +1,4 @@
 using MtgAdventure.Core.Rules;
-using MtgAdventure.Core.Rules.Ids;
-using MtgAdventure.Core.Rules.Transitions;
 
 namespace MtgAdventure.Core.Content;
 

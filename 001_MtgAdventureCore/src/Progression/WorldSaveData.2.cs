@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using MtgAdventure.Core.Dungeons;
-using MtgAdventure.Core.Overworld;
 
 namespace MtgAdventure.Core.Progression;
 

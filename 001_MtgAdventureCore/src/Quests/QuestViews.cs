@@ -1,4 +1,3 @@
-using MtgAdventure.Core.StartingChoice;
 
 namespace MtgAdventure.Core.Quests;
 

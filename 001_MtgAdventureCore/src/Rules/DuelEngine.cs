@@ -2,13 +2,9 @@ using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
 using MtgAdventure.Core.Content;
 using MtgAdventure.Core.Rules.Abilities;
-using MtgAdventure.Core.Rules.Choices;
-using MtgAdventure.Core.Rules.Conditions;
 using MtgAdventure.Core.Rules.Effects;
 using MtgAdventure.Core.Rules.Filters;
 using MtgAdventure.Core.Rules.Mana;
-using MtgAdventure.Core.Rules.Quantities;
-using MtgAdventure.Core.Rules.Stack;
 
 namespace MtgAdventure.Core.Rules;
 
@@ -33,8 +29,8 @@ public sealed partial class DuelEngine
     private static readonly EffectLayer[] LayerOrder =
     [
         EffectLayer.Copy, EffectLayer.Control, EffectLayer.Text,
-        EffectLayer.TypeOrColor, EffectLayer.PowerToughnessOld,
-        EffectLayer.PowerToughnessSet, EffectLayer.PowerToughnessModify
+        EffectLayer.Type, EffectLayer.Color, EffectLayer.Ability, EffectLayer.PowerToughnessDefining,
+        EffectLayer.PowerToughnessSet, EffectLayer.PowerToughnessModify, EffectLayer.PowerToughnessSwitch, EffectLayer.Rules
     ];
 
     private static readonly ConcurrentDictionary<string, AbilityDefinition> LandManaAbilities = new();
@@ -159,5 +155,5 @@ public sealed partial class DuelEngine
             .ParseSchool($"end_step:cond:OpponentsTurn:yes=$this eff:Loss");
 
     internal static readonly CardTypes[] UntapTypes =
-        [CardTypes.Resource, CardTypes.Creature, CardTypes.Artifact];
+        [CardTypes.Land, CardTypes.Creature, CardTypes.Artifact];
 }

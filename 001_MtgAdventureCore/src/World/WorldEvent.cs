@@ -1,6 +1,5 @@
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using MtgAdventure.Core.Actors;
 
 namespace MtgAdventure.Core.World;
 

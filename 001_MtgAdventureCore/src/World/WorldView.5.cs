@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using MtgAdventure.Core.Crafting;
 using MtgAdventure.Core.Quests;
 using MtgAdventure.Core.Regions;
 

@@ -1,12 +1,7 @@
-using MtgAdventure.Core.Configuration;
 using MtgAdventure.Core.Content;
-using MtgAdventure.Core.Random;
 using MtgAdventure.Core.Rules.Abilities;
 using MtgAdventure.Core.Rules.Filters;
-using MtgAdventure.Core.Rules.Machine;
 using MtgAdventure.Core.Rules.Mana;
-using MtgAdventure.Core.Rules.Targeting;
-using MtgAdventure.Core.Rules.Timing;
 using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;
@@ -16,7 +11,7 @@ public sealed class BecomeRandomColorEffect : Effect<AffectedParameters>
 {
     public override EffectKind Kind => EffectKind.BecomeRandomColor;
 
-    protected override AffectedParameters ReadParameters(ScriptParameters parameters) => AffectedParameters.Read(parameters);
+    protected override AffectedParameters ReadParameters(ScriptParameters parameters) => AffectedParameters.Read(parameters, "target");
 
     public override void Resolve(EffectContext context, AffectedParameters parameters)
     {

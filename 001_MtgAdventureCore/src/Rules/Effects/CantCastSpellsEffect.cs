@@ -1,5 +1,4 @@
 using MtgAdventure.Core.Rules.Filters;
-using MtgAdventure.Core.Rules.Games;
 using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;

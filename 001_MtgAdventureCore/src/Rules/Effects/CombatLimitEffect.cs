@@ -1,4 +1,3 @@
-using MtgAdventure.Core.Rules.Conditions;
 using MtgAdventure.Core.Rules.Effects;
 using MtgAdventure.Core.Rules.Views;
 

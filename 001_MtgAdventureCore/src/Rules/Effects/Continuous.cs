@@ -84,7 +84,7 @@ public sealed class SetPowerToughnessEffect : ContinuousEffect<SetPowerToughness
         // one marked base, always writes base values.
         EffectLayer layer = isStatic && !change.IsBase
             ? EffectLayer.PowerToughnessSet
-            : EffectLayer.PowerToughnessBase;
+            : EffectLayer.PowerToughnessDefining;
 
         // Setting carries zero deltas; a null power or toughness leaves that side unchanged.
         yield return new ContinuousModification(

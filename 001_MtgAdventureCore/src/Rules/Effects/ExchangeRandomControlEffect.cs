@@ -1,11 +1,6 @@
-using MtgAdventure.Core.Configuration;
 using MtgAdventure.Core.Content;
-using MtgAdventure.Core.Random;
 using MtgAdventure.Core.Rules.Abilities;
-using MtgAdventure.Core.Rules.Machine;
 using MtgAdventure.Core.Rules.Mana;
-using MtgAdventure.Core.Rules.Targeting;
-using MtgAdventure.Core.Rules.Timing;
 using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;

@@ -1,4 +1,3 @@
-using MtgAdventure.Core.Configuration;
 using MtgAdventure.Core.Rules.Abilities;
 using MtgAdventure.Core.Rules.Mana;
 using MtgAdventure.Core.Rules.Views;

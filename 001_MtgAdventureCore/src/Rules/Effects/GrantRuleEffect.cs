@@ -1,6 +1,4 @@
-using MtgAdventure.Core.Input;
 using MtgAdventure.Core.Rules.Abilities;
-using MtgAdventure.Core.Rules.Effects.Choices;
 using MtgAdventure.Core.Rules.Filters;
 using MtgAdventure.Core.Rules.Views;
 

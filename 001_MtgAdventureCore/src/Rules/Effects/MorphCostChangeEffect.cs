@@ -1,4 +1,3 @@
-using MtgAdventure.Core.Rules.Effects.Choices;
 using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;

@@ -1,11 +1,7 @@
-using MtgAdventure.Core.Configuration;
 using MtgAdventure.Core.Content;
 using MtgAdventure.Core.Rules.Abilities;
-using MtgAdventure.Core.Rules.Cast;
 using MtgAdventure.Core.Rules.Filters;
 using MtgAdventure.Core.Rules.Mana;
-using MtgAdventure.Core.Rules.Targeting;
-using MtgAdventure.Core.Rules.Triggers;
 using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;

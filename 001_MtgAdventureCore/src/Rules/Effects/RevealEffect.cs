@@ -1,5 +1,3 @@
-using MtgAdventure.Core.Domain;
-using MtgAdventure.Core.Rules.Effects.Choices;
 using MtgAdventure.Core.Rules.Filters;
 using MtgAdventure.Core.Rules.Views;
 
