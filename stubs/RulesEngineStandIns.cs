@@ -6,9 +6,22 @@ using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;
 
-/// <summary>A stand-in effect: it reads any parameters and describes itself by its verb.</summary>
+/// <summary>
+/// A stand-in effect: it reads any parameters and describes itself by its verb. The kinds that hurt
+/// what they act on say so, for card analysis.
+/// </summary>
 public abstract class StandInEffect : Effect<ScriptParameters>
 {
+    private static readonly HashSet<EffectKind> HarmfulKinds =
+    [
+        EffectKind.DealDamage, EffectKind.Fight, EffectKind.LoseLife, EffectKind.Destroy, EffectKind.Sacrifice,
+        EffectKind.Counter, EffectKind.Tap, EffectKind.Discard, EffectKind.AddPoison, EffectKind.TakeControl,
+        EffectKind.ExileUntilLeaves, EffectKind.ExileSpell, EffectKind.SkipNextUntap, EffectKind.CantAttackNextTurn,
+        EffectKind.DrainLife, EffectKind.DrainPower, EffectKind.PayOrDamage, EffectKind.LoseGame,
+    ];
+
+    public override bool IsHarmful => HarmfulKinds.Contains(Kind);
+
     protected override ScriptParameters ReadParameters(ScriptParameters parameters) => parameters;
 
     public override string Describe(ScriptParameters parameters, EffectText text) => EffectText.Words(Verb);
@@ -20,6 +33,10 @@ public sealed class MoveZoneEffect : Effect<MoveZoneEffect.Parameters>
     public override EffectKind Kind => EffectKind.MoveZone;
 
     protected override Parameters ReadParameters(ScriptParameters parameters) => new(parameters.Word("to", Zone.Battlefield));
+
+    /// <summary>Moving a permanent anywhere but the battlefield or the stack takes it away.</summary>
+    public override bool IsHarmfulTo(Parameters parameters, Abilities.TargetSpec target) =>
+        parameters.Zone is not (Zone.Battlefield or Zone.Stack);
 
     public override string Describe(Parameters parameters, EffectText text) =>
         EffectText.Words(Verb) + " to " + ScriptWords<Zone>.Word(parameters.Zone);

@@ -68,25 +68,3 @@ public sealed record CampaignDefinition(
         return new CampaignDefinition(wizards, MonsterDefinition.FromData(data.Arzakon));
     }
 }
-
-/// <summary>
-/// Defaults of an empty list and new objects mean an absent property yields zero wizards rather
-/// than null.
-/// </summary>
-internal sealed class CampaignData
-{
-    [System.Text.Json.Serialization.JsonPropertyName("wizards")]
-    public List<WizardData> Wizards { get; set; } = [];
-
-    [System.Text.Json.Serialization.JsonPropertyName("arzakon")]
-    public MonsterData Arzakon { get; set; } = new();
-}
-
-internal sealed class WizardData
-{
-    [System.Text.Json.Serialization.JsonPropertyName("color")]
-    public string Color { get; set; } = string.Empty;
-
-    [System.Text.Json.Serialization.JsonPropertyName("wizard")]
-    public MonsterData Wizard { get; set; } = new();
-}

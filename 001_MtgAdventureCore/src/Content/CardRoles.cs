@@ -99,7 +99,7 @@ public static class CardRoles
     /// <para>
     /// A targeted effect counts only when its ability is harmful and aims at the battlefield; an
     /// untargeted one is a sweep and is judged by its focus filter. A move to the hand counts as
-    /// <see cref="CardRole.Sink"/> rather than removal, and damage never removes artifacts or
+    /// <see cref="CardRole.Bounce"/> rather than removal, and damage never removes artifacts or
     /// enchantments.
     /// </para>
     /// </summary>
@@ -149,10 +149,10 @@ public static class CardRoles
         // No types means no restriction, so it counts as creature removal and, unless the effect
         // is damage, as enchantment removal too.
         if (types == CardTypes.None || (types & CardTypes.Creature) != 0)
-            affects |= target == Zone.Hand ? CardRole.Sink : CardRole.CreatureRemoval;
+            affects |= target == Zone.Hand ? CardRole.Bounce : CardRole.CreatureRemoval;
 
         if (effect.Kind != EffectKind.DealDamage && (types == CardTypes.None || (types & (CardTypes.Artifact | CardTypes.Enchantment)) != 0))
-            affects |= target == Zone.Hand ? CardRole.Sink : CardRole.EnchantmentRemoval;
+            affects |= target == Zone.Hand ? CardRole.Bounce : CardRole.ArtifactEnchantmentRemoval;
 
         return affects;
     }
@@ -161,7 +161,7 @@ public static class CardRoles
     /// The effect kinds that count as pumping a creature.
     /// </summary>
     private static bool IsPump(EffectDefinition effect) =>
-        effect.Kind is EffectKind.Debuff or EffectKind.Weaken or EffectKind.Regenerate;
+        effect.Kind is EffectKind.ModifyPowerToughness or EffectKind.AddKeyword or EffectKind.Regenerate;
 
     /// <summary>
     /// The draw amount is checked only for one-shot sources; a draw of 1 just replaces the card
@@ -172,7 +172,7 @@ public static class CardRoles
         // Repeatable sources always count: activated and static abilities, and triggers other than
         // step triggers. A one-shot draw counts only when it does not draw exactly one card.
         if (ability.Kind is AbilityKind.Activated or AbilityKind.Static
-            || (ability.Kind == AbilityKind.Triggered && ability.Trigger is not { Event: Trigger.Step }))
+            || (ability.Kind == AbilityKind.Triggered && ability.Trigger is not { Event: TriggerEvent.Upkeep or TriggerEvent.DrawStep or TriggerEvent.BeginningOfCombat or TriggerEvent.EndOfCombat or TriggerEvent.EndStep or TriggerEvent.Cleanup }))
             return true;
 
         // A missing amount also counts here, since null is not 1.

@@ -8,7 +8,7 @@ public sealed record ChangelogSection(ChangelogSectionKind Kind, IReadOnlyList<s
 /// <summary>
 /// One <c>## v{version} ({date})</c> block, in file order.
 /// </summary>
-public sealed record ChangelogEntry(Version Version, string Date, IReadOnlyList<ChangelogSection> Sections)
+public sealed record ChangelogEntry(Version? Version, string Date, IReadOnlyList<ChangelogSection> Sections)
 {
     /// <summary>
     /// <c>true</c> when every section is itself empty - headings with no change lines to publish.

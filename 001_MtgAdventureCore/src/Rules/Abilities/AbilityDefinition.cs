@@ -25,7 +25,8 @@ public sealed class AbilityDefinition
     /// <summary>The first target, or null for an ability without one.</summary>
     public TargetSpec? Target => Targets.Count > 0 ? Targets[0] : null;
 
-    public bool IsHarmful => Effects.Any(effect => effect.Effect.IsHarmful);
+    /// <summary>Whether an effect hurts the ability's target, or, without a target, is harmful at all.</summary>
+    public bool IsHarmful => Target is { } target ? Effects.Any(effect => effect.IsHarmfulTo(target)) : Effects.Any(effect => effect.Effect.IsHarmful);
 
     /// <summary>
     /// Whether an aura with this enchant ability harms what it enchants: a static sibling with an effect
