@@ -91,7 +91,7 @@ public sealed record DungeonContent(IReadOnlyDictionary<DungeonKind, IReadOnlyLi
                 {
                     Guards = Math.Max(0, theme.Guards),
                     RegionId = theme.Region is { Length: > 0 } ? theme.Region : id,
-                    Kind = kind, Monsters = theme.Monsters,
+                    Kind = kind, Monsters = theme.Monsters, Tiers = theme.Tiers,
                 };
         }
         return new DungeonContent(rules, Faces(data.DieFaces, library)) { Themes = themes };

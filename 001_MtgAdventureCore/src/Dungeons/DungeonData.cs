@@ -10,7 +10,7 @@ namespace MtgAdventure.Core.Dungeons;
 /// JSON DTO for one <see cref="Dungeon"/>. Optional fields have defaults so
 /// older saves still load.
 /// </summary>
-internal sealed class DungeonData
+public sealed class DungeonData
 {
     [JsonPropertyName("id")]
     public int Id { get; set; }
@@ -53,7 +53,7 @@ internal sealed class DungeonData
     public string? ThemeId { get; set; }
 }
 
-internal sealed class DungeonRespawnData
+public sealed class DungeonRespawnData
 {
     /// <summary>Lowercase <see cref="DungeonKind"/> name.</summary>
     [JsonPropertyName("kind")]
@@ -66,7 +66,7 @@ internal sealed class DungeonRespawnData
     public int TicksLeft { get; set; }
 }
 
-internal sealed class DungeonStateData
+public sealed class DungeonStateData
 {
     [JsonPropertyName("next_id")]
     public int NextId { get; set; } = 1;

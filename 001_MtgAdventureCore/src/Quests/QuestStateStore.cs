@@ -11,7 +11,7 @@ namespace MtgAdventure.Core.Quests;
 /// <summary>
 /// Persistence DTOs for quest state (offers, wanted posters, quarries).
 /// </summary>
-internal sealed class QuestStateData
+public sealed class QuestStateData
 {
     [JsonPropertyName("next_id")]
     public int NextId { get; set; } = 1;
@@ -91,7 +91,7 @@ internal sealed class QuestStateData
     }
 }
 
-internal sealed class QuestData
+public sealed class QuestData
 {
     [JsonPropertyName("color")]
     public string Color { get; set; } = string.Empty;
@@ -174,7 +174,7 @@ internal sealed class QuestData
             GiverTownId = GiverTownId,
             Difficulty = Enum.TryParse(Difficulty, ignoreCase: true, out QuestDifficulty parsedDifficulty)
                 ? parsedDifficulty
-                : QuestDifficulty.Tier1,
+                : QuestDifficulty.Easy,
             TargetTownId = TargetTownId,
             MonsterId = MonsterId,
             Lair = Lair?.ToPosition(),
@@ -192,7 +192,7 @@ internal sealed class QuestData
     }
 }
 
-internal sealed class QuarryData
+public sealed class QuarryData
 {
     [JsonPropertyName("quest")]
     public int QuestId { get; set; }
@@ -209,12 +209,7 @@ internal sealed class QuarryData
 /// </summary>
 public sealed record QuestMarkerView(int QuestId, QuestKind Kind, int X, int Y);
 
-/// <summary>
-/// One reward option plus the text shown to the player.
-/// </summary>
-public sealed record QuestRewardView(QuestReward Reward, string Text, bool IsAvailable);
-
-internal sealed class TileData
+public sealed class TileData
 {
     [JsonPropertyName("x")]
     public int X { get; set; }

@@ -175,13 +175,13 @@ public sealed class SiteDirector
         var loot = new DungeonLoot(gold, site.Colors, offer, _world.Regions.At(site.Position));
         // Shared with those standing near it.
         var finders = _world.Players.Where(player =>
-            player.Activity == AvatarActivity.Overworld && player.DungeonId == null &&
+            player.Activity == AvatarActivity.Exploring && player.DungeonId == null &&
             player.Position.DistanceTo(site.Position) <= _world.Rules.InviteRadius).ToList();
 
         foreach (var player in finders)
         {
             player.Character.Gold += gold;
-            events.Add(new WorldEvent(WorldEventKind.DungeonLooted, player.Key) { Loot = loot });
+            events.Add(new WorldEvent(WorldEventKind.SpoilsEarned, player.Key) { Loot = loot });
         }
 
         // A cache is single-use: it closes at once and queues its own respawn.
@@ -193,13 +193,13 @@ public sealed class SiteDirector
         // A repeat visit by the same player only reports the bonus as already claimed.
         if (!site.VisitedBy.Add(player.Key))
         {
-            events.Add(new WorldEvent(WorldEventKind.SiteBonusClaimed, player.Key) { Site = site });
+            events.Add(new WorldEvent(WorldEventKind.AlreadyBlessed, player.Key) { Site = site });
             return;
         }
 
         // Blessings do not stack; the larger of the held and the shrine's life is kept.
         State.Blessings[player.Key] = Math.Max(BlessingOf(player.Key), site.Definition.Life);
-        events.Add(new WorldEvent(WorldEventKind.ShrineVisited, player.Key) { Site = site });
+        events.Add(new WorldEvent(WorldEventKind.Blessed, player.Key) { Site = site });
     }
 
     private static void Trade(PlayerAvatar player, Site site, List<WorldEvent> events)

@@ -17,4 +17,9 @@ public enum MonsterRole
     DungeonGuard,
     /// <summary>The dungeon's boss.</summary>
     DungeonBoss,
+    RandomWizard,
+    Lieutenant,
+    Council,
+    Rival,
+    Assassin,
 }

@@ -125,5 +125,5 @@ public sealed class PlayerAvatar
 
     /// <summary>A player can be run into only while free, out of grace and
     /// unshrouded (§5.3).</summary>
-    public bool CanBeEncountered => Activity == AvatarActivity.Free && GraceTicks == 0 && ShroudTicks == 0;
+    public bool CanBeEncountered => Activity == AvatarActivity.Exploring && GraceTicks == 0 && ShroudTicks == 0;
 }

@@ -4,11 +4,6 @@ using MtgAdventure.Core.Regions;
 namespace MtgAdventure.Core.World;
 
 /// <summary>
-/// A point on the world grid with plain integer coordinates.
-/// </summary>
-public readonly record struct GridPosition(int X, int Y);
-
-/// <summary>
 /// A marker on the world map with its sprite and grid coordinates.
 /// </summary>
 public sealed record PartyMarkerView(int Id, string Name, string Sprite, int X, int Y);

@@ -5,31 +5,6 @@ using MtgAdventure.Core.Regions;
 namespace MtgAdventure.Core.World;
 
 /// <summary>
-/// The answer to a viewer's world poll. It carries the viewer's in-game state: the current
-/// <see cref="Activity"/>, town, gold and status counters. It also carries the slice of the
-/// world the viewer can see: actor entities, the terrain cells it has uncovered
-/// (<see cref="Reveals"/>), parties, quest markers, dungeons and regions.
-/// </summary>
-public sealed record WorldView(
-    int ViewerId,
-    AvatarActivity Activity,
-    string TownName,
-    int Gold,
-    int HasteTicks,
-    int ShroudTicks,
-    int GraceTicks,
-    int Blessing,
-    IReadOnlyList<EntityView> Entities,
-    IReadOnlyList<GridPosition> Reveals,
-    IReadOnlyList<PartyMarkerView> Party,
-    CampaignView? Campaign,
-    IReadOnlyList<QuestMarkerView> QuestMarkers,
-    DungeonView? Dungeon,
-    IReadOnlyList<DungeonEntranceView>? Dungeons = null,
-    IReadOnlyList<RegionView>? Regions = null,
-    IReadOnlyList<string>? KnownRegions = null);
-
-/// <summary>
 /// Wire view of a region: its id and its cells.
 /// </summary>
 public sealed record RegionView(string Id, IReadOnlyList<GridPosition> Cells);
