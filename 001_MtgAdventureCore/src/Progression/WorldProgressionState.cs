@@ -65,6 +65,7 @@ public sealed class DeckData
     [JsonPropertyName("sideboard")] public Dictionary<string, int> Sideboard { get; set; } = new();
     [JsonPropertyName("sideboard_commander")] public string SideboardCommander { get; set; } = "";
     [JsonPropertyName("composition")] public string Composition { get; set; } = "";
+    [JsonPropertyName("plans")] public Dictionary<string, PlanData> Plans { get; set; } = new();
 }
 
 public sealed class PositionData

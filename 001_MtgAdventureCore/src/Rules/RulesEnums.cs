@@ -219,6 +219,8 @@ public enum GameActionKind
     ReplaceHand,
     Convoke,
     Delve,
+    CancelActivation,
+    DeclineChoice,
 }
 
 public enum GameEventKind

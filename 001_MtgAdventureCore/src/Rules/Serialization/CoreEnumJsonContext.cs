@@ -1,3 +1,4 @@
+using System.Text.Json;
 using System.Text.Json.Serialization;
 using MtgAdventure.Core.Quests;
 using MtgAdventure.Core.Rules.Abilities;
@@ -29,4 +30,8 @@ namespace MtgAdventure.Core.Rules.Serialization;
 [JsonSerializable(typeof(TargetKind?))]
 [JsonSerializable(typeof(EffectDuration?))]
 [JsonSerializable(typeof(TriggerEvent?))]
+[JsonSourceGenerationOptions(Converters = [typeof(LowercaseEnumConverter)])]
 public partial class CoreEnumJsonContext : JsonSerializerContext;
+
+/// <summary>Writes enum members as their lowercase snake_case names; reads those and the member names.</summary>
+public sealed class LowercaseEnumConverter() : JsonStringEnumConverter(JsonNamingPolicy.SnakeCaseLower);
