@@ -41,3 +41,32 @@ public enum AiStyle
     Defensive,
     Controlling,
 }
+
+/// <summary>
+/// An AI opponent's personality: how well it plays (<see cref="Skill"/>, which sets how often it makes
+/// each <see cref="AiMistake"/>) and how it likes to play (<see cref="Style"/>).
+/// </summary>
+public sealed record AiProfile(AiSkill Skill, AiStyle Style)
+{
+    /// <summary>The strongest opponent: it makes no mistakes.</summary>
+    public static readonly AiProfile Champion = new(AiSkill.Champion, AiStyle.Balanced);
+
+    /// <summary>The chance, in percent, of making a mistake each time one is possible.</summary>
+    public int MistakePercent => Skill switch
+    {
+        AiSkill.Novice => 40,
+        AiSkill.Apprentice => 25,
+        AiSkill.Adept => 12,
+        AiSkill.Expert => 5,
+        _ => 0,
+    };
+
+    /// <summary>The life the AI won't pay below.</summary>
+    public int LifeToKeep => Style switch
+    {
+        AiStyle.Aggressive => 3,
+        AiStyle.Defensive => 8,
+        AiStyle.Controlling => 6,
+        _ => 5,
+    };
+}

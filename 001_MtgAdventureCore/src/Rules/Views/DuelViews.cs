@@ -77,6 +77,14 @@ public sealed class AbilityView
     public bool AiAvoids { get; init; }
     /// <summary>Whether the ability's filter only takes creatures that died this turn.</summary>
     public bool FilterRequiresDiedThisTurn { get; init; }
+    /// <summary>The zone the ability's filter picks from, when it names one.</summary>
+    public Zone? FilterZone { get; init; }
+    /// <summary>The counters the ability adds, when it adds a known number.</summary>
+    public int? CounterAmount { get; init; }
+    /// <summary>The damage the target deals back (a fight), when it does.</summary>
+    public int? DamageBack { get; init; }
+    public bool DiscardsInCost { get; init; }
+    public bool CostHasX { get; init; }
 }
 
 /// <summary>A question put to a seat, with what it may choose from.</summary>
