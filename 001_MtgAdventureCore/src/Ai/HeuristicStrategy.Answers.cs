@@ -107,8 +107,7 @@ public sealed partial class HeuristicStrategy
         if (_plannedX.Remove(request.SourceObjectId, out var x) && numbers.FirstOrDefault(action => action.Amount == x) is { } planned)
             return planned;
         if (request.Purpose is ChoicePurpose.PayLife or ChoicePurpose.LifeBid or ChoicePurpose.LifeTotal or ChoicePurpose.LifeGift)
-            return numbers.Where(action => BoardFacts.Me(view).Life - action.Amount >= _mistakes.LifeToKeep).MaxBy(action => action.Amount)
-                ?? numbers.MinBy(action => action.Amount);
+            return MostLifeKept(view, numbers);
         return numbers.MaxBy(action => action.Amount);
     }
 
@@ -145,9 +144,13 @@ public sealed partial class HeuristicStrategy
     private GameAction? ChooseEntryLife(DuelView view, IReadOnlyList<GameAction> legal)
     {
         var options = legal.Where(action => action.Kind is GameActionKind.ChooseNumber or GameActionKind.ChooseOption).ToList();
-        return options.Where(action => BoardFacts.Me(view).Life - action.Amount >= _mistakes.LifeToKeep).MaxBy(action => action.Amount)
-            ?? options.MinBy(action => action.Amount);
+        return MostLifeKept(view, options);
     }
+
+    /// <summary>The largest amount of life the life kept allows paying, else the smallest offered.</summary>
+    private GameAction? MostLifeKept(DuelView view, IReadOnlyList<GameAction> amounts) =>
+        amounts.Where(action => BoardFacts.Me(view).Life - action.Amount >= _mistakes.LifeToKeep).MaxBy(action => action.Amount)
+        ?? amounts.MinBy(action => action.Amount);
 
     /// <summary>Keeps a hand of five or fewer, or one with two lands or more and two spells or more.</summary>
     private static GameAction? ChooseMulligan(DuelView view, IReadOnlyList<GameAction> legal)

@@ -31,7 +31,7 @@ public sealed partial class DuelEngine
             State.Add(player);
             player.Antes.AddRange(seatSetup.Antes ?? []);
             foreach (var card in seatSetup.Deck)
-                player.Library.Add(Create(card, seat, Zone.Library).Id);
+                Place(Create(card, seat, Zone.Library));
             State.Random.Shuffle(player.Library);
         }
     }
@@ -360,7 +360,7 @@ public sealed partial class DuelEngine
             State.LastKnown[top.Id] = top;
             player.Antes.Insert(index, top.Definition);
         }
-        player.Library.Add(Create(ante, seat, Zone.Library).Id);
+        Place(Create(ante, seat, Zone.Library));
     }
 
     public void AddBlock(int blockerId, int attackerId, bool isPut) => State.Combat.Blocks.Add((blockerId, attackerId));
@@ -458,12 +458,8 @@ public sealed partial class DuelEngine
         State.Record(new GameEvent { Kind = GameEventKind.LifeChanged, Seat = seat, Amount = delta });
     }
 
-    private GameObject Create(CardDefinition card, int owner, Zone zone)
-    {
-        var item = new GameObject { Id = State.NextId(), Definition = card, Owner = owner, Controller = owner, Zone = zone };
-        State.Objects[item.Id] = item;
-        return item;
-    }
+    private GameObject Create(CardDefinition card, int owner, Zone zone) =>
+        new() { Id = State.NextId(), Definition = card, Owner = owner, Controller = owner, Zone = zone };
 
     /// <summary>Adds an object to its zone's list: the top of an owner's pile, or the end of the battlefield.</summary>
     private GameObject Place(GameObject item)
