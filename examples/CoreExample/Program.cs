@@ -24,9 +24,9 @@ var duel = new DuelEngine(new DuelSetup(7,
     new SeatSetup("Bo", 1, [.. Enumerable.Repeat(forest!, 20)]),
 ]));
 var onBoard = duel.Put(seer, 0, Zone.Battlefield);
-var mill = seer.Abilities[0].Effects[0];
-Console.WriteLine($"Bo's library: {duel.State.Player(1).Library.Count} cards; resolving \"{mill.Describe(EffectText.Plain)}\"");
-duel.Resolve(mill, onBoard.Id, 0, [Target.Player(1)]);
+var ability = seer.Abilities[0];
+Console.WriteLine($"Bo's library: {duel.State.Player(1).Library.Count} cards; resolving \"{string.Join("; ", ability.Effects.Select(effect => effect.Describe(EffectText.Plain)))}\"");
+duel.Resolve(ability, onBoard.Id, 0, [Target.Player(1)]);
 Console.WriteLine($"Bo's library: {duel.State.Player(1).Library.Count} cards, graveyard {duel.State.Player(1).Graveyard.Count}");
 
 // The AI, in Ann's seat, on a view of her main phase with two cards in hand.

@@ -17,6 +17,10 @@ public sealed partial class DuelEngine
     private readonly List<(int SourceId, IReadOnlyList<int> Ids, IReadOnlyList<ContinuousModification> Modifications,
         EffectDuration Duration)> _continuous = [];
     private (EffectContext Context, EffectDefinition Effect, EffectProgress Progress)? _waiting;
+    /// <summary>The effects a question paused, each with its stack item, in the order they resolve once answered.</summary>
+    private readonly List<(StackItem Item, IReadOnlyList<EffectDefinition> Effects)> _effectsLeft = [];
+    /// <summary>While static abilities are worked out, characteristics leave them out.</summary>
+    private bool _applyingStatics;
 
     /// <summary>Seats the players, puts each deck into its owner's library shuffled from the seed, and sets life totals.</summary>
     public DuelEngine(DuelSetup setup)
@@ -45,11 +49,17 @@ public sealed partial class DuelEngine
     public GameObject Put(CardDefinition card, int owner, Zone zone) => Place(Create(card, owner, zone));
 
     /// <summary>Resolves one effect of a source for its controller against the given targets.</summary>
-    public void Resolve(EffectDefinition effect, int sourceObjectId, int controller, IReadOnlyList<Target>? targets = null, int x = 0)
-    {
-        if (Pending is not null)
-            throw new InvalidOperationException("the duel is waiting for an answer");
-        var item = new StackItem
+    public void Resolve(EffectDefinition effect, int sourceObjectId, int controller, IReadOnlyList<Target>? targets = null, int x = 0) =>
+        Run(NewItem(sourceObjectId, controller, targets, x), [effect]);
+
+    /// <summary>Resolves an ability: its effects in order on one stack item, so an effect reads what those before it
+    /// chose. A question pauses it, and <see cref="Answer"/> goes on with the effects left.</summary>
+    public void Resolve(AbilityDefinition ability, int sourceObjectId, int controller, IReadOnlyList<Target>? targets = null, int x = 0) =>
+        Run(NewItem(sourceObjectId, controller, targets, x), ability.Effects);
+
+    private StackItem NewItem(int sourceObjectId, int controller, IReadOnlyList<Target>? targets, int x) => Pending is not null
+        ? throw new InvalidOperationException("the duel is waiting for an answer")
+        : new StackItem
         {
             Id = State.NextId(),
             SourceObjectId = sourceObjectId,
@@ -59,7 +69,19 @@ public sealed partial class DuelEngine
             Targets = targets ?? [],
             X = x,
         };
-        effect.Resolve(new EffectContext(this, item, effect));
+
+    private void Run(StackItem item, IReadOnlyList<EffectDefinition> effects)
+    {
+        var leftBefore = _effectsLeft.Count;
+        for (var index = 0; index < effects.Count; index++)
+        {
+            effects[index].Resolve(new EffectContext(this, item, effects[index]));
+            if (Pending is null)
+                continue;
+            // After what an effect resolved within this one left, before what was left when this began.
+            _effectsLeft.Insert(_effectsLeft.Count - leftBefore, (item, [.. effects.Skip(index + 1)]));
+            return;
+        }
     }
 
     /// <summary>Answers the pending question: an option or yes (1) / no (0), or the chosen objects.</summary>
@@ -72,6 +94,12 @@ public sealed partial class DuelEngine
         if (chosenObjectIds is not null)
             context.ChosenObjectIds = chosenObjectIds;
         effect.Continue(context, progress);
+        while (Pending is null && _effectsLeft.Count > 0)
+        {
+            var (item, effects) = _effectsLeft[0];
+            _effectsLeft.RemoveAt(0);
+            Run(item, effects);
+        }
     }
 
     internal void Ask(EffectContext context, EffectDefinition effect, PendingRequest request, EffectProgress progress)
@@ -84,7 +112,8 @@ public sealed partial class DuelEngine
 
     public bool IsOnBattlefield(int id) => State.Objects.TryGetValue(id, out var item) && item.Zone == Zone.Battlefield;
 
-    /// <summary>The object's characteristics: its card's, then each continuous effect on it in layer order.</summary>
+    /// <summary>The object's characteristics: its card's, then each continuous effect on it, resolved or from a
+    /// static ability of a permanent on the battlefield, in layer order.</summary>
     public Characteristics CharacteristicsOf(GameObject item)
     {
         var card = item.Definition;
@@ -95,11 +124,42 @@ public sealed partial class DuelEngine
             Keywords = card.Keywords, Controller = item.Controller,
         };
         var modifications = _continuous.Where(effect => effect.Ids.Contains(item.Id)).SelectMany(effect => effect.Modifications).ToList();
+        if (!_applyingStatics)
+            modifications.AddRange(StaticModificationsOf(item));
         foreach (var layer in LayerOrder)
             foreach (var modification in modifications.Where(modification => modification.Layer == layer))
                 traits = Apply(traits, modification);
         return traits;
     }
+
+    /// <summary>What static abilities do to the object; their own filters and values read characteristics without them.</summary>
+    private List<ContinuousModification> StaticModificationsOf(GameObject item)
+    {
+        _applyingStatics = true;
+        try
+        {
+            return [.. StaticEffects().Select(found => (found.Effect, Context: new ValueContext(this, found.Source)))
+                .Where(found => found.Effect.Affected(found.Context).Any(affected => affected.Id == item.Id))
+                .SelectMany(found => found.Effect.StaticModifications(found.Context))];
+        }
+        finally
+        {
+            _applyingStatics = false;
+        }
+    }
+
+    /// <summary>The effects of the static abilities of the permanents on the battlefield, each with its source as a
+    /// stack item whose target is the permanent the source is attached to.</summary>
+    internal IEnumerable<(EffectDefinition Effect, StackItem Source)> StaticEffects() =>
+        from source in State.Battlefield.Select(id => State.Objects[id]).ToList()
+        from ability in source.Definition.Abilities
+        where ability.Kind == AbilityKind.Static
+        from effect in ability.Effects
+        select (effect, new StackItem
+        {
+            SourceObjectId = source.Id, Controller = source.Controller, SourceDefinition = source.Definition,
+            Targets = source.AttachedTo is { } host ? [Target.Object(host)] : [],
+        });
 
     private static Characteristics Apply(Characteristics traits, ContinuousModification change) => change.Layer switch
     {
@@ -414,8 +474,8 @@ public sealed partial class DuelEngine
             return;
         var card = pool[State.Random.NextInt(pool.Count)];
         var target = Target.Object(creatures[State.Random.NextInt(creatures.Count)]);
-        foreach (var effect in card.Abilities.FirstOrDefault()?.Effects ?? [])
-            Resolve(effect, sourceId, controller, [target]);
+        if (card.Abilities.FirstOrDefault() is { } ability)
+            Resolve(ability, sourceId, controller, [target]);
     }
 
     /// <summary>Whether the source may target the object: it is on the battlefield, without shroud, and without

@@ -127,8 +127,9 @@ public sealed class EffectContext : ValueContext
 }
 
 /// <summary>
-/// The effects that change events before they happen (prevention, replacement, redirection), in the
-/// order they were set up.
+/// The effects that change events before they happen (prevention, replacement, redirection): those set
+/// up, in that order, then the static abilities of permanents on the battlefield, each while its source
+/// is there.
 /// </summary>
 public sealed class ReplacementPipeline(DuelEngine engine)
 {
@@ -138,17 +139,30 @@ public sealed class ReplacementPipeline(DuelEngine engine)
     public void Add(EffectDefinition modifier, StackItem source, IReadOnlyList<int>? objects) =>
         _modifiers.Add((modifier, source, objects));
 
-    /// <summary>The event after every modifier that concerns it, or null when one stops it.</summary>
+    /// <summary>The event after every modifier that concerns it, or null when one stops it. A static modifier
+    /// concerns every event.</summary>
     public GameEvent? Apply(GameEvent proposed)
     {
+        var modifiers = _modifiers.Where(added => engine.IsOnBattlefield(added.Source.SourceObjectId))
+            .Concat(engine.StaticEffects().Where(found => found.Effect.Effect.ModifiesEvent)
+                .Select(found => (found.Effect, found.Source, (IReadOnlyList<int>?)null)))
+            .ToList();
         GameEvent? changed = proposed;
-        foreach (var (modifier, source, objects) in _modifiers)
+        foreach (var (modifier, source, objects) in modifiers)
         {
             if (changed is null)
                 break;
             if (objects is null || objects.Contains(changed.ObjectId ?? -1) || objects.Contains(changed.OtherObjectId ?? -1))
-                changed = modifier.ModifyEvent(new ValueContext(engine, source), changed);
+                changed = modifier.ModifyEvent(new ValueContext(engine, About(source, changed)), changed);
         }
         return changed;
     }
+
+    /// <summary>The modifier's source with the event's amount, object and player as "that much", "that object" and
+    /// "that player".</summary>
+    private static StackItem About(StackItem source, GameEvent proposed) => new()
+    {
+        SourceObjectId = source.SourceObjectId, Controller = source.Controller, SourceDefinition = source.SourceDefinition,
+        Targets = source.Targets, Amount = proposed.Amount, ThatObject = proposed.ObjectId, ThatPlayer = proposed.Seat,
+    };
 }

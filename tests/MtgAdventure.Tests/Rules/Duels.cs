@@ -1,5 +1,6 @@
 using MtgAdventure.Core.Content;
 using MtgAdventure.Core.Rules;
+using MtgAdventure.Core.Rules.Abilities;
 using MtgAdventure.Core.Rules.Effects;
 using MtgAdventure.Core.Rules.Mana;
 
@@ -20,4 +21,10 @@ internal static class Duels
     ]));
 
     public static EffectDefinition Script(string clause) => new EffectParser(new EffectVocabulary(new())).ParseSchool(clause);
+
+    public static AbilityDefinition Ability(string script) => new AbilityParser(new AbilityVocabulary()).ParseSchool(script);
+
+    /// <summary>A card whose one ability the script gives.</summary>
+    public static CardDefinition Scripted(string name, string script, CardTypes types = CardTypes.Enchantment) =>
+        new() { Id = name.ToLowerInvariant(), Name = name, Types = types, Abilities = [Ability(script)] };
 }

@@ -10,17 +10,36 @@ public class EventAndStaticTests
         new(duel, new StackItem { SourceObjectId = source, Controller = controller, SourceDefinition = duel.State.Objects[source].Definition });
 
     [Fact]
-    public void GainControlGivesThePermanentToTheStaticAbilitysController()
+    public void StaticAbilitiesOfPermanentsChangeCharacteristicsWhileOnTheBattlefield()
     {
         var duel = Duels.TwoPlayers();
-        var aura = duel.Put(Duels.Card("Aura"), 1, Zone.Battlefield).Id;
         var bear = duel.Put(Duels.Card("Bear"), 0, Zone.Battlefield);
+        var elk = duel.Put(Duels.Card("Elk"), 1, Zone.Battlefield);
+        var aura = duel.Put(Duels.Scripted("Aura", "static: gain_control"), 1, Zone.Battlefield);
+        aura.AttachedTo = bear.Id;
+        var anthem = duel.Put(Duels.Scripted("Anthem", "static: modify_power_toughness what=creature+you_control:true power=1 toughness=1"), 1,
+            Zone.Battlefield);
 
-        var change = Assert.Single(Duels.Script("gain_control").StaticModifications(ContextOf(duel, aura, 1)));
-        duel.AddContinuousEffect(aura, [bear.Id], [change]);
+        Assert.Equal((1, 3), (duel.CharacteristicsOf(bear).Controller, duel.CharacteristicsOf(elk).Power));
+        duel.MoveObject(aura.Id, Zone.Graveyard);
+        duel.MoveObject(anthem.Id, Zone.Graveyard);
+        Assert.Equal((0, 2), (duel.CharacteristicsOf(bear).Controller, duel.CharacteristicsOf(elk).Power));
+    }
 
-        Assert.Equal((EffectLayer.Control, (int?)1), (change.Layer, change.SetController));
-        Assert.Equal(1, duel.CharacteristicsOf(bear).Controller);
+    [Fact]
+    public void StaticEventModifiersActWhileTheirPermanentIsOnTheBattlefield()
+    {
+        var duel = Duels.TwoPlayers();
+        var source = duel.Put(Duels.Card("Source"), 0, Zone.Battlefield).Id;
+        duel.Put(Duels.Scripted("Echo", "static: set_event_amount"), 0, Zone.Battlefield);
+        duel.DealDamage(source, Target.Player(1), 4);
+        var dampener = duel.Put(Duels.Scripted("Dampener", "static: set_event_amount amount=1"), 0, Zone.Battlefield).Id;
+        duel.DealDamage(source, Target.Player(1), 4);
+        duel.MoveObject(dampener, Zone.Graveyard);
+        duel.Put(Duels.Scripted("Ward", "static: prevent_event amount=1"), 1, Zone.Battlefield);
+        duel.DealDamage(source, Target.Player(1), 4);
+
+        Assert.Equal(12, duel.State.Player(1).Life);
     }
 
     [Fact]
@@ -55,6 +74,9 @@ public class EventAndStaticTests
         Assert.Equal(19, duel.State.Player(1).Life);
         Assert.Equal("Exile it instead", Duels.Script("move_event").EventCaption(ContextOf(duel, source, 0),
             new GameEvent { Kind = GameEventKind.ZoneChanged }));
+        duel.MoveObject(source, Zone.Graveyard);
+        duel.Queue([new DamageOperation(source, Target.Player(1), 4, false, false)]);
+        Assert.Equal(15, duel.State.Player(1).Life);
     }
 
     [Fact]

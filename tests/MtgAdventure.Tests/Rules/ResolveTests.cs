@@ -109,6 +109,21 @@ public class ResolveTests
     }
 
     [Fact]
+    public void AnAbilitysEffectsShareOneItemAndGoOnAfterAnAnswer()
+    {
+        var duel = Duels.TwoPlayers();
+        var source = duel.Put(Duels.Card("Source"), 0, Zone.Battlefield).Id;
+
+        duel.Resolve(Duels.Ability("spell: scry amount=1 library=target; mill who=target amount=2; reveal"), source, 0, [Target.Player(1)]);
+        Assert.Equal(PendingRequestKind.ChooseObjects, duel.Pending!.Kind);
+        duel.Answer(null, []);
+
+        var graveyard = duel.State.Player(1).Graveyard;
+        Assert.Equal(2, graveyard.Count);
+        Assert.Equal(graveyard.Order(), duel.State.Events.Last(e => e.Kind == GameEventKind.CardsRevealed).Targets.Select(t => t.ObjectId!.Value).Order());
+    }
+
+    [Fact]
     public void FlippingUntilStoppingAsksAfterEachWin()
     {
         var duel = Duels.TwoPlayers(seed: 1);

@@ -46,6 +46,10 @@ public abstract class Effect<T> : Effect
 
     public virtual IEnumerable<ContinuousModification> StaticModifications(T parameters, ValueContext context) => [];
 
+    /// <summary>The objects a static ability with this effect changes: the permanent its source is attached to.</summary>
+    public virtual IEnumerable<GameObject> Affected(T parameters, ValueContext context) =>
+        context.Objects(new Reference(ReferenceKind.Attached));
+
     /// <summary>The event as this effect changes it, or null when the event does not happen.</summary>
     public virtual GameEvent? ModifyEvent(ValueContext context, T parameters, GameEvent proposed) => proposed;
 
@@ -93,6 +97,9 @@ public abstract class ContinuousEffect<TChange> : Effect<ContinuousParameters<TC
     public override IEnumerable<ContinuousModification> StaticModifications(ContinuousParameters<TChange> parameters,
         ValueContext context) => Modifications(parameters.Change, context, true);
 
+    public override IEnumerable<GameObject> Affected(ContinuousParameters<TChange> parameters, ValueContext context) =>
+        context.Objects(parameters.What);
+
     public override EffectFocus? Focus(ContinuousParameters<TChange> parameters) => new(0, parameters.What.Filter);
 }
 
@@ -112,6 +119,7 @@ public abstract class EffectDefinition
     public abstract bool DoesNothing(EffectContext context);
     public abstract bool IsHarmfulTo(TargetSpec target);
     public abstract IEnumerable<ContinuousModification> StaticModifications(ValueContext context);
+    public abstract IEnumerable<GameObject> Affected(ValueContext context);
     public abstract GameEvent? ModifyEvent(ValueContext context, GameEvent proposed);
     public abstract string? EventCaption(ValueContext context, GameEvent proposed);
 }
@@ -129,6 +137,7 @@ public sealed class EffectDefinition<T>(Effect<T> effect, T parameters) : Effect
     public override bool IsHarmfulTo(TargetSpec target) => effect.IsHarmfulTo(parameters, target);
     public override IEnumerable<ContinuousModification> StaticModifications(ValueContext context) =>
         effect.StaticModifications(parameters, context);
+    public override IEnumerable<GameObject> Affected(ValueContext context) => effect.Affected(parameters, context);
     public override GameEvent? ModifyEvent(ValueContext context, GameEvent proposed) =>
         effect.ModifyEvent(context, parameters, proposed);
     public override string? EventCaption(ValueContext context, GameEvent proposed) =>
