@@ -60,4 +60,18 @@ public class ManaAndFilterTests
         Assert.Equal(ReferenceKind.EachOpponent, Reference.Parse("each_opponent").Kind);
         Assert.Equal(CardTypes.Creature, Reference.Parse("creature").Filter!.RequiredTypes);
     }
+
+    [Fact]
+    public void ValuesCountAndReadStatsThroughFilterWords()
+    {
+        var duel = Duels.TwoPlayers();
+        var swamp = duel.Put(Duels.Card("Swamp", CardTypes.Land, power: null, toughness: null), 0, Zone.Battlefield);
+        duel.Put(Duels.Card("Island", CardTypes.Land, power: null, toughness: null), 1, Zone.Battlefield);
+        swamp.Counters["time"] = 3;
+        var context = new ValueContext(duel, new StackItem { SourceObjectId = swamp.Id, Controller = 0, SourceDefinition = swamp.Definition });
+
+        Assert.Equal(1, ValueExpression.Parse("count:land+you_control:true").Evaluate(context));
+        Assert.Equal(3, ValueExpression.Parse("counters:time:self").Evaluate(context));
+        Assert.Throws<FormatException>(() => ValueExpression.Parse("counters:time"));
+    }
 }

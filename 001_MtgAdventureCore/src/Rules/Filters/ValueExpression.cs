@@ -35,14 +35,15 @@ public sealed class ValueExpression
         var trimmed = text.Trim();
         if (int.TryParse(trimmed, out var constant))
             return new("constant", constant);
-        var parts = trimmed.Split(':', 3);
+        var parts = trimmed.Split(':', 2);
         return parts switch
         {
             ["x" or "amount" or "chosen_number" or "domain"] => new(parts[0]),
             ["count", var filter] => new("count", filter: CardFilter.Parse(filter)),
             ["count_of" or "power" or "toughness" or "mana_value" or "life" or "hand_size" or "poison", var reference] =>
                 new(parts[0], reference: Reference.Parse(reference)),
-            ["counters", var kind, var reference] => new("counters", reference: Reference.Parse(reference), counter: kind),
+            ["counters", var counted] when counted.Split(':', 2) is [var kind, var reference] =>
+                new("counters", reference: Reference.Parse(reference), counter: kind),
             _ => throw new FormatException($"'{text}' is not a value"),
         };
     }
