@@ -1,7 +1,8 @@
 // Stand-ins for the rest of the rules engine: the effect classes EffectRegistry names that this
 // project does not rebuild. Each has its kind and script verb, keeps the parameters its script gave
-// it, describes itself by its verb, and changes nothing when it resolves. Compiled into the core
-// library (see 001_MtgAdventureCore/MtgAdventureCore.csproj and the README).
+// it, describes itself by its verb, reports the amount and objects its script names, and changes
+// nothing when it resolves. Compiled into the core library (see
+// 001_MtgAdventureCore/MtgAdventureCore.csproj and the README).
 using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;
@@ -25,6 +26,10 @@ public abstract class StandInEffect : Effect<ScriptParameters>
     protected override ScriptParameters ReadParameters(ScriptParameters parameters) => parameters;
 
     public override string Describe(ScriptParameters parameters, EffectText text) => EffectText.Words(Verb);
+
+    /// <summary>The focus the script's own parameters give: a constant "amount" and the filter of "what".</summary>
+    public override EffectFocus? Focus(ScriptParameters parameters) =>
+        new(int.TryParse(parameters.OptionalText("amount"), out var amount) ? amount : null, parameters.OptionalReference("what")?.Filter);
 }
 
 /// <summary>Keeps the zone its script moves things to ("to", the battlefield unless given).</summary>
