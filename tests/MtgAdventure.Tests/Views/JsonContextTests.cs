@@ -27,7 +27,8 @@ public class JsonContextTests
             Players = [new PlayerView { Seat = 0, Life = 17 }, new PlayerView { Seat = 1, Life = 20, Graveyard = [Bear(9, Zone.Graveyard)] }],
             Battlefield = [Bear(4, Zone.Battlefield)], Hand = [Bear(5, Zone.Hand)],
             Stack = [new StackItemView { Id = 8, Name = "Shock", Targets = [Target.Object(4)] }],
-            Request = new RequestView { Kind = PendingRequestKind.ChooseTarget, Seat = 1, SourceObjectId = 0, Candidates = [4], NameRule = new CardNameRule("name_nonland") },
+            Request = new RequestView { Kind = PendingRequestKind.ChooseTarget, Seat = 1, SourceObjectId = 0, Candidates = [4], NameRule = new CardNameRule("name_nonland"),
+                HiddenCandidates = [Bear(6, Zone.Library)] },
             BoostedCasts = [new BoostedCastView(5, action, ManaColor.Red)],
         };
 
@@ -38,7 +39,7 @@ public class JsonContextTests
         Assert.Contains("\"source_object_id\":0", json);
         Assert.Equal((3, 1, 17), (back.TurnNumber, back.ViewerSeat, back.Players[0].Life));
         Assert.Equal(["trample"], back.Battlefield[0].Abilities[0].GrantedKeywords);
-        Assert.Equal(Zone.Graveyard, back.Players[1].Graveyard[0].Zone);
+        Assert.Equal((Zone.Graveyard, Zone.Library), (back.Players[1].Graveyard[0].Zone, back.Request!.HiddenCandidates![0].Zone));
         Assert.Equal(CardTypes.Land, back.Request!.NameRule!.ExcludedTypes);
         Assert.Equal(action, back.BoostedCasts[0].Boost);
         Assert.Equal(action, JsonSerializer.Deserialize(JsonSerializer.Serialize(action, DuelJsonContext.Default.GameAction), DuelJsonContext.Default.GameAction));

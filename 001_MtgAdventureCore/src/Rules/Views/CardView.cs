@@ -1,4 +1,5 @@
 using System.Collections.ObjectModel;
+using System.Text.Json.Serialization;
 using MtgAdventure.Core.Content;
 using MtgAdventure.Core.Rules.Mana;
 
@@ -31,7 +32,9 @@ public sealed class CardView
     /// <summary>
     /// Required because no default zone is meaningful, and init-only setters give no later chance
     /// to assign it.
+    /// Always written, the library (the enum's default) too, so that it reads back.
     /// </summary>
+    [JsonIgnore(Condition = JsonIgnoreCondition.Never)]
     public required Zone Zone { get; init; }
     public int ManaValue { get; init; }
     public bool HasVariableCost { get; init; }
