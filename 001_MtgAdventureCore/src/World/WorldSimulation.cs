@@ -36,13 +36,17 @@ public sealed class WorldSimulation(WorldMap map, RegionMap regions, DungeonStat
             && Players.All(player => !MapGrid.SameCell(player.OverworldPosition, tile));
     }
 
-    /// <summary>The first tile of the free cell nearest the tile whose terrain is one of <paramref name="terrains"/>
-    /// (any terrain when none is given), or null when there is none.</summary>
+    /// <summary>How far, in tiles, a cell's first tile may be from a tile to be near it.</summary>
+    private const int NearDistance = 8;
+
+    /// <summary>The first tile of the free cell nearest the tile, within <see cref="NearDistance"/>, whose terrain is
+    /// one of <paramref name="terrains"/> (any terrain when none is given), or null when there is none.</summary>
     public GridPosition? FreeCellNear(GridPosition tile, IReadOnlyList<Terrain> terrains)
     {
         var origin = MapGrid.CellOf(tile);
         return map.AllCells()
-            .Where(cell => (terrains.Count == 0 || terrains.Contains(map.CellTerrain(cell))) && IsFreeCell(cell))
+            .Where(cell => (terrains.Count == 0 || terrains.Contains(map.CellTerrain(cell))) && IsFreeCell(cell)
+                && MapGrid.FirstTile(cell).DistanceTo(tile) <= NearDistance)
             .OrderBy(origin.DistanceTo)
             .Select(cell => (GridPosition?)MapGrid.FirstTile(cell))
             .FirstOrDefault();

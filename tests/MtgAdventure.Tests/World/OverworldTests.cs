@@ -133,6 +133,11 @@ public class OverworldTests
         Assert.Contains(merchant, director.Sites);
         Assert.True(Assert.Single(director.Sites, site => site.Kind == SiteKind.Cache).Id > firstIds);
         Assert.Equal("cache", Assert.Single(director.State.Respawns).Definition.Id);
+
+        var farFromTowns = new SiteDirector(world, new SiteState(), SiteDefinition.Read("""[{"id": "bog", "kind": "merchant", "terrains": ["swamp"]}]"""),
+            new SeededRandom(5));
+        farFromTowns.Start();
+        Assert.Empty(farFromTowns.Sites);
     }
 
     [Fact]
