@@ -146,9 +146,9 @@ public sealed partial class HeuristicStrategy
 
         // With no decision, passing priority is preferred; failing that, the first legal action is
         // taken, and Concede is chosen only when it is the sole legal action.
-        return action ?? Enumerable.FirstOrDefault(legalActions, (action) => action.Kind == GameActionKind.PassPriority)
-            ?? Enumerable.First(legalActions, (action) =>
-                action.Kind != GameActionKind.Concede || legalActions.Count == 1);
+        return action ?? Enumerable.FirstOrDefault(legal, (action) => action.Kind == GameActionKind.PassPriority)
+            ?? Enumerable.First(legal, (action) =>
+                action.Kind != GameActionKind.Concede || legal.Count == 1);
     }
 
     private GameAction? AnswerRequest(DuelView view, RequestView request, IReadOnlyList<GameAction> legal)

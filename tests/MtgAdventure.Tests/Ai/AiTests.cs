@@ -88,7 +88,7 @@ public class AiTests
     }
 
     [Fact]
-    public void ItAnswersDiscardMulliganNumberAndOptionRequests()
+    public void ItAnswersDiscardMulliganNumberOptionAndPaymentRequests()
     {
         var ai = new HeuristicStrategy();
         var hand = new[] { Card(1, 1, Zone.Hand, land: true), Card(2, 1, Zone.Hand, manaValue: 5), Card(3, 1, Zone.Hand, manaValue: 1) };
@@ -109,6 +109,11 @@ public class AiTests
         var red = new CardView { Id = 4, Controller = 1, Zone = Zone.Battlefield, Colors = Core.Rules.Mana.ManaColors.Red };
         GameAction[] options = [.. Enumerable.Range(0, 5).Select(position => Action(GameActionKind.ChooseOption, position: position))];
         Assert.Equal(3, ai.ChooseAction(View([red], request: colors), options).Position);
+
+        var payment = View([], request: new RequestView { Kind = PendingRequestKind.PayMana, Seat = 1, SourceObjectId = 20 });
+        GameAction[] unpayable = [Action(GameActionKind.CancelPlay, 20), Action(GameActionKind.ActivateManaAbility, 5), Action(GameActionKind.Concede)];
+        Assert.Equal(unpayable[0], ai.ChooseAction(payment, unpayable));
+        Assert.Equal(unpayable[1], ai.ChooseAction(payment, unpayable));
     }
 
     [Fact]
