@@ -18,7 +18,7 @@ namespace MtgAdventure.Core.Progression
         {
             return
             [
-                JsonMetadataServices.CreatePropertyInfo<int>(options, new JsonPropertyInfoValues<int>
+                JsonMetadataServices.CreatePropertyInfo<double>(options, new JsonPropertyInfoValues<double>
                 {
                     IsProperty = true,
                     IsPublic = true,
@@ -33,9 +33,9 @@ namespace MtgAdventure.Core.Progression
                     NumberHandling = default(JsonNumberHandling?),
                     PropertyName = "X",
                     JsonPropertyName = "x",
-                    AttributeProviderFactory = static () => typeof(PositionData).GetProperty("X", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(int), [], null)
+                    AttributeProviderFactory = static () => typeof(PositionData).GetProperty("X", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(double), [], null)
                 }),
-                JsonMetadataServices.CreatePropertyInfo<int>(options, new JsonPropertyInfoValues<int>
+                JsonMetadataServices.CreatePropertyInfo<double>(options, new JsonPropertyInfoValues<double>
                 {
                     IsProperty = true,
                     IsPublic = true,
@@ -50,7 +50,7 @@ namespace MtgAdventure.Core.Progression
                     NumberHandling = default(JsonNumberHandling?),
                     PropertyName = "Y",
                     JsonPropertyName = "y",
-                    AttributeProviderFactory = static () => typeof(PositionData).GetProperty("Y", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(int), [], null)
+                    AttributeProviderFactory = static () => typeof(PositionData).GetProperty("Y", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, typeof(double), [], null)
                 })
             ];
         }
