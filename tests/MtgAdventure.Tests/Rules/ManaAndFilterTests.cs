@@ -35,6 +35,11 @@ public class ManaAndFilterTests
 
         Assert.Equal(ManaColor.Red, Assert.Single(duel.State.Player(0).ManaPool).Color);
         Assert.Throws<InvalidOperationException>(() => duel.Pay(0, ManaCost.Parse("{X}"), 2, 0, ManaUse.Any));
+
+        var altar = duel.Put(Duels.Card("Altar"), 0, Zone.Battlefield);
+        altar.NotedMana = [ManaColor.Black];
+        duel.Resolve(Duels.Script("add_noted_mana only_for=cast_object"), altar.Id, 0);
+        Assert.False(duel.CanPay(0, ManaCost.Parse("{B}")));
     }
 
     [Fact]

@@ -20,7 +20,8 @@ public sealed class AddNotedManaEffect : Effect<AddNotedManaEffect.Parameters>
         // one mana, so a color noted twice adds two.
         if (context.State.Objects.TryGetValue(context.SourceObjectId, out GameObject? source))
             foreach (ManaColor color in source.NotedMana)
-                context.Engine.AddMana(context.Controller, color, 1, source.Id, default, false);
+                context.Engine.AddMana(context.Controller, color, 1, source.Id,
+                    new ManaRestriction(parameters.OnlyFor, IsRestricted: parameters.OnlyFor != ManaUse.Any), false);
     }
 
     /// <summary>
