@@ -205,12 +205,14 @@ public sealed partial class DuelEngine
         }, objects);
 
     public void GrantRule(EffectKind rule, int? seat = null, CardFilter? filter = null, int spends = 0, int amount = 0,
-        EffectContext? context = null, bool untilNextTurn = false, Protection? protection = null, string? namedCard = null) =>
+        EffectContext? context = null, bool untilNextTurn = false, Protection? protection = null, string? namedCard = null,
+        Condition? forPlayer = null) =>
         State.PlayerRules.Add(new PlayerRuleGrant(rule, seat, State.TurnNumber, filter, spends, amount,
             context?.SourceObjectId ?? -1, context?.Controller ?? -1, untilNextTurn)
         {
             NamedCard = namedCard,
             Protection = protection,
+            ForPlayer = forPlayer,
         });
 
     /// <summary>Moves an object to its owner's zone (the battlefield under its controller) and returns its new id;

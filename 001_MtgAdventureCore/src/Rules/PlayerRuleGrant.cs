@@ -39,6 +39,11 @@ public sealed record PlayerRuleGrant(
     public Protection? Protection { get; init; }
 
     /// <summary>
+    /// The condition a player must meet for the rule to bind them, or null when it binds unconditionally.
+    /// </summary>
+    public Condition? ForPlayer { get; init; }
+
+    /// <summary>
     /// True when this grant applies to <paramref name="seat"/> — an every-player
     /// grant (<see cref="Seat"/> null), or one whose grantee is that seat — regardless of turn.
     /// </summary>

@@ -46,7 +46,8 @@ public sealed class ForbidPlayingEffect : Effect<ForbidPlayingEffect.Parameters>
     public override void Resolve(EffectContext context, Parameters parameters) =>
         context.Engine.GrantRule(EffectKind.ForbidPlaying,
             parameters.BindsOnlyController ? context.Controller : null,
-            parameters.Filter, 0, 0, context, parameters.IsUntilNextTurn, null, context.NamedCard);
+            parameters.Filter, 0, 0, context, parameters.IsUntilNextTurn, null, context.NamedCard,
+            parameters.ForPlayer);
 
     /// <inheritdoc />
     public override string Describe(Parameters parameters, EffectText text)
