@@ -90,5 +90,6 @@ public class EventAndStaticTests
         Assert.Equal(1, redirect.ModifyEvent(ContextOf(duel, source, 0), damage)!.Seat);
         Assert.Equal("Dealt to Bo instead", redirect.EventCaption(ContextOf(duel, source, 0), damage));
         Assert.Equal("it's dealt to each opponent instead", redirect.Describe(EffectText.Plain));
+        Assert.Same(damage, Duels.Script("redirect_event").ModifyEvent(ContextOf(duel, source, 0), damage));
     }
 }

@@ -179,6 +179,7 @@ public sealed class RedirectEventEffect : EventModifierEffect<Filters.Reference>
         Target redirect = context.Resolve(to).FirstOrDefault();
         // Damage is only dealt to a player or to a creature on the battlefield.
         if (proposed.Kind != GameEventKind.DamageDealt
+            || (redirect.Seat is null && redirect.ObjectId is null)
             || (redirect.ObjectId is { } id && !context.Engine.IsOnBattlefield(id)))
             return proposed;
         // Both fields are overwritten together so the damage goes to exactly one recipient, player
