@@ -40,7 +40,7 @@ public sealed class WorldPresence
     /// Defaults to 20 only for a presence built without From; From always overwrites it with the
     /// character's gold.
     /// </summary>
-    public int Gold { get; set; } = 20;
+    public int Gold { get; set; } = ProgressionRules.StartingGold;
 
     /// <summary>
     /// Town-owned, like Sprite and Clothing; not applied back.
@@ -55,7 +55,7 @@ public sealed class WorldPresence
     /// <summary>
     /// Like Gold, this default of 10 is replaced by From with the character's own life.
     /// </summary>
-    public int Life { get; set; } = 10;
+    public int Life { get; set; } = ProgressionRules.StartingLife;
 
     /// <summary>
     /// Carried so the server knows where an identity last adventured.

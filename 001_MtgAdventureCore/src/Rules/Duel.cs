@@ -23,7 +23,7 @@ public sealed record SeatSetup(
     string Name,
     int Team,
     IReadOnlyList<CardDefinition> Deck,
-    int StartingLife = 20,
+    int StartingLife = DuelRules.StartingLife,
     IReadOnlyList<CardDefinition>? Antes = null,
     bool PaysManually = false,
     SeatBoons? Boons = null,
