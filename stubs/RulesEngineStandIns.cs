@@ -2,7 +2,7 @@
 // project does not rebuild. Each has its kind and script verb, keeps the parameters its script gave
 // it, describes itself by its verb, reports the amount and objects its script names, and changes
 // nothing when it resolves. Compiled into the core library (see
-// 001_MtgAdventureCore/MtgAdventureCore.csproj and the README).
+// MtgAdventureCore/MtgAdventureCore.csproj and the README).
 using MtgAdventure.Core.Rules.Views;
 
 namespace MtgAdventure.Core.Rules.Effects;

@@ -49,7 +49,7 @@ public class LauncherTests
         while (!File.Exists(Path.Combine(root, "MtgAdventure.slnx")))
             root = Path.GetDirectoryName(root)!;
         var folder = Directory.CreateTempSubdirectory().FullName;
-        foreach (var built in new[] { "002_Launcher", "stubs/TheWandering" })
+        foreach (var built in new[] { "Launcher", "stubs/TheWandering" })
         {
             foreach (var file in Directory.GetFiles(Path.Combine(root, built, "bin", configuration, "net10.0")))
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
