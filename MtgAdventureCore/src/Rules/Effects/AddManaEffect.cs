@@ -16,9 +16,12 @@ public sealed class AddManaEffect : Effect<AddManaEffect.Parameters>
     /// <summary>What mana added by this script may be spent on; anything unless <c>only_for</c> says.</summary>
     public static ManaUse OnlyForOf(ScriptParameters parameters) => parameters.Word("only_for", ManaUse.Any);
 
+    /// <summary>The restriction on mana that may be spent only for <paramref name="onlyFor"/>.</summary>
+    public static ManaRestriction RestrictionOf(ManaUse onlyFor) => new(onlyFor, IsRestricted: onlyFor != ManaUse.Any);
+
     public override void Resolve(EffectContext context, Parameters parameters) =>
         context.Engine.AddMana(context.Controller, parameters.Color, parameters.Amount.Evaluate(context),
-            context.SourceObjectId, new ManaRestriction(parameters.OnlyFor, IsRestricted: parameters.OnlyFor != ManaUse.Any), false);
+            context.SourceObjectId, RestrictionOf(parameters.OnlyFor), false);
 
     public override string Describe(Parameters parameters, EffectText text)
     {

@@ -20,8 +20,7 @@ public sealed class AddNotedManaEffect : Effect<AddNotedManaEffect.Parameters>
         // one mana, so a color noted twice adds two.
         if (context.State.Objects.TryGetValue(context.SourceObjectId, out GameObject? source))
             foreach (ManaColor color in source.NotedMana)
-                context.Engine.AddMana(context.Controller, color, 1, source.Id,
-                    new ManaRestriction(parameters.OnlyFor, IsRestricted: parameters.OnlyFor != ManaUse.Any), false);
+                context.Engine.AddMana(context.Controller, color, 1, source.Id, AddManaEffect.RestrictionOf(parameters.OnlyFor), false);
     }
 
     /// <summary>
