@@ -17,9 +17,10 @@ public enum MonsterRole
     DungeonGuard,
     /// <summary>The dungeon's boss.</summary>
     DungeonBoss,
-    RandomWizard,
     Lieutenant,
     Council,
     Rival,
     Assassin,
+    /// <summary>The roaming creature under the name the monster's role checks use.</summary>
+    RandomWizard = Roaming,
 }

@@ -86,6 +86,7 @@ public class ContentTests
         Assert.Equal(CardRole.Ramp, CardRoles.Of(Card("Elf", CardTypes.Creature, scripts: "mana: cost tap; add_mana color=G")));
         Assert.Equal(CardRole.None, CardRoles.Of(Card("Forest", CardTypes.Land, scripts: "mana: cost tap; add_mana color=G")));
         Assert.Equal(CardRole.Pump, CardRoles.Of(Card("Growth", scripts: "spell: target creature; modify_power_toughness power=3 toughness=3")));
+        Assert.Equal(CardRole.Pump, CardRoles.Of(Card("Might", CardTypes.Enchantment, scripts: ["enchant: target creature", "static: modify_power_toughness power=2 toughness=2"])));
         Assert.Equal(CardRole.Ramp, CardRoles.Of(Card("Explore", scripts: "spell: draw amount=1; additional_land")));
         Assert.Equal(CardRole.CreatureRemoval, CardRoles.Of(Card("Wrath", scripts: "spell: destroy what=creature")));
         Assert.Equal(CardRole.Ramp, CardRoles.Of(Card("Cultivate", scripts: "spell: choose_objects what=basic+land_card+in_library; move_zone to=battlefield")));

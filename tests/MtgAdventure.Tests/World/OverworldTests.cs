@@ -171,6 +171,7 @@ public class OverworldTests
         Assert.Equal(("b", ManaColors.Green), (Monster(MonsterRole.Roaming, 3).DeckId, Monster(MonsterRole.Roaming, 3).Colors));
         Assert.False(Monster(MonsterRole.DungeonGuard).IsBoss);
         Assert.False(Monster(MonsterRole.RandomWizard).IsStationary);
+        Assert.False(Monster(MonsterRole.Roaming).IsBoss || Monster(MonsterRole.Roaming).IsStationary);
         Assert.True(Monster(MonsterRole.Rival).IsCampaignBoss && !Monster(MonsterRole.DungeonBoss).IsCampaignBoss);
         Assert.False(new Monster { Id = 1, Definition = tribe, Region = new Region("r", null, []), StunTicks = 2 }.IsFree);
 
